@@ -55,6 +55,25 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
+            var conn = new SqlConnection(ConnectionString);
+            var cmd = new SqlCommand();
+            try {
+                PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+                cmd.Parameters.Clear();
+                return rdr;
+            }
+            catch {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
+        }
+
+        /// <summary>
         /// 执行 Select语句的查询命令，返回一个 SqlDataReader 对象。（异步方法）
         /// </summary>
         /// <param name="cmdText">Select语句的查询命令或存储过程名</param>
@@ -92,6 +111,25 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            var conn = new SqlConnection(ConnectionString);
+            var cmd = new SqlCommand();
+            try {
+                PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+                cmd.Parameters.Clear();
+                return rdr;
+            }
+            catch {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
+        }
+
+        /// <summary>
         /// 执行 Select语句的查询命令，返回一个 SqlDataReader 对象。（异步方法）
         /// </summary>
         /// <param name="cmdText">Select语句的查询命令或存储过程名</param>
@@ -125,6 +163,25 @@ namespace CSharp.SqlServer {
         /// <returns></returns>
         public async Task<SqlDataReader> ExecuteReaderAsync(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout) {
             return await ExecuteReaderAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            var conn = new SqlConnection(ConnectionString);
+            var cmd = new SqlCommand();
+            try {
+                PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+                cmd.Parameters.Clear();
+                return rdr;
+            }
+            catch {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
         }
         #endregion
 
@@ -165,6 +222,22 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(SqlConnection conn, string cmdText, CommandType cmdType, int cmdTimeout) {
+            var cmd = new SqlCommand();
+            try {
+                PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                return await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            }
+            catch {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
+        }
+
+        /// <summary>
         /// 执行 Select语句的查询命令，返回一个 SqlDataReader 对象。使用指定连接。（异步方法）
         /// </summary>
         /// <param name="conn">SqlConnection 对象</param>
@@ -197,6 +270,24 @@ namespace CSharp.SqlServer {
         /// <returns></returns>
         public async Task<SqlDataReader> ExecuteReaderAsync(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, int cmdTimeout) {
             return await ExecuteReaderAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
+            var cmd = new SqlCommand();
+            try {
+                PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+                cmd.Parameters.Clear();
+                return rdr;
+            }
+            catch {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
         }
 
         /// <summary>
@@ -235,6 +326,24 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            var cmd = new SqlCommand();
+            try {
+                PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+                cmd.Parameters.Clear();
+                return rdr;
+            }
+            catch {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
+        }
+
+        /// <summary>
         /// 执行 Select语句的查询命令，返回一个 SqlDataReader 对象。使用指定连接。（异步方法）
         /// </summary>
         /// <param name="conn">SqlConnection 对象</param>
@@ -267,6 +376,24 @@ namespace CSharp.SqlServer {
         /// <returns></returns>
         public async Task<SqlDataReader> ExecuteReaderAsync(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout) {
             return await ExecuteReaderAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            var cmd = new SqlCommand();
+            try {
+                PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+                cmd.Parameters.Clear();
+                return rdr;
+            }
+            catch {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
         }
         #endregion
 
@@ -307,6 +434,23 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return await cmd.ExecuteXmlReaderAsync();
+                }
+            }
+            catch {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// ExecuteXmlReaderAsync - 执行命令并返回结果集 - xml 读取器
         /// </summary>
         /// <param name="connectionString">连接字符串</param>
@@ -339,6 +483,25 @@ namespace CSharp.SqlServer {
         /// <returns>返回 SQLServer for XML - xml 读取器</returns>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout) {
             return await ExecuteXmlReaderAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteXmlReaderAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch {
+                throw;
+            }
         }
 
         /// <summary>
@@ -377,6 +540,25 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteXmlReaderAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// ExecuteXmlReaderAsync - 执行命令并返回结果集 - xml 读取器
         /// </summary>
         /// <param name="connectionString">连接字符串</param>
@@ -410,6 +592,25 @@ namespace CSharp.SqlServer {
         public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout) {
             return await ExecuteXmlReaderAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteXmlReaderAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch {
+                throw;
+            }
+        }
         #endregion
 
         #region ExecuteXmlReaderAsync 使用预设属性 ConnectionString 生成 SQLServer for XML - xml 读取器
@@ -442,6 +643,23 @@ namespace CSharp.SqlServer {
         /// <returns>返回 SQLServer for XML - xml 读取器</returns>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, int cmdTimeout) {
             return await ExecuteXmlReaderAsync(cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return await cmd.ExecuteXmlReaderAsync();
+                }
+            }
+            catch {
+                throw;
+            }
         }
 
         /// <summary>
@@ -480,6 +698,25 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteXmlReaderAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// ExecuteXmlReaderAsync - 执行命令并返回结果集 - xml 读取器
         /// </summary>
         /// <param name="cmdText">命令行或存储过程名称</param>
@@ -512,6 +749,25 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteXmlReaderAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// ExecuteXmlReaderAsync - 执行命令并返回结果集 - xml 读取器
         /// </summary>
         /// <param name="cmdText">命令行或存储过程名称</param>
@@ -541,6 +797,25 @@ namespace CSharp.SqlServer {
         /// <returns>返回 SQLServer for XML - xml 读取器</returns>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout) {
             return await ExecuteXmlReaderAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteXmlReaderAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch {
+                throw;
+            }
         }
         #endregion
 
@@ -581,6 +856,22 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(SqlConnection conn, string cmdText, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return await cmd.ExecuteXmlReaderAsync();
+                }
+            }
+            catch {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// ExecuteXmlReaderAsync - 执行命令并返回结果集 - xml 读取器
         /// </summary>
         /// <param name="conn">数据库连接</param>
@@ -613,6 +904,24 @@ namespace CSharp.SqlServer {
         /// <returns>返回 SQLServer for XML - xml 读取器</returns>
         public async Task<XmlReader> ExecuteXmlReaderAsync(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, int cmdTimeout) {
             return await ExecuteXmlReaderAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteXmlReaderAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch {
+                throw;
+            }
         }
 
         /// <summary>
@@ -651,6 +960,24 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteXmlReaderAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// ExecuteXmlReaderAsync - 执行命令并返回结果集 - xml 读取器
         /// </summary>
         /// <param name="conn">数据库连接</param>
@@ -683,6 +1010,24 @@ namespace CSharp.SqlServer {
         /// <returns>返回 SQLServer for XML - xml 读取器</returns>
         public async Task<XmlReader> ExecuteXmlReaderAsync(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout) {
             return await ExecuteXmlReaderAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
+        /// XML result.
+        /// </summary>
+        public async Task<XmlReader> ExecuteXmlReaderAsync(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            try {
+                using (var cmd = new SqlCommand()) {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteXmlReaderAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch {
+                throw;
+            }
         }
         #endregion
 
@@ -722,6 +1067,14 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(string cmdText, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(cmdText, cmdType, cmdTimeout));
+        }
+
+        /// <summary>
         /// 返回 DataTable 对象。（异步方法）
         /// </summary>
         /// <param name="cmdText">Select语句的查询命令或存储过程名</param>
@@ -757,6 +1110,14 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(cmdText, cmdParameters, cmdType, cmdTimeout));
+        }
+
+        /// <summary>
         /// 返回 DataTable 对象。（异步方法）
         /// </summary>
         /// <param name="cmdText">Select语句的查询命令或存储过程名</param>
@@ -789,6 +1150,14 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(cmdText, cmdParameters, cmdType, cmdTimeout));
+        }
+
+        /// <summary>
         /// 返回 DataTable 对象。（异步方法）
         /// </summary>
         /// <param name="cmdText">Select语句的查询命令或存储过程名</param>
@@ -818,6 +1187,14 @@ namespace CSharp.SqlServer {
         /// <returns></returns>
         public async Task<DataTable> FillDataTableAsync(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout) {
             return await FillDataTableAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(cmdText, cmdParameters, cmdType, cmdTimeout));
         }
         #endregion
 
@@ -852,6 +1229,14 @@ namespace CSharp.SqlServer {
         /// <returns></returns>
         public async Task<DataTable> FillDataTableAsync(SqlConnection conn, string cmdText, int cmdTimeout) {
             return await FillDataTableAsync(conn, cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(SqlConnection conn, string cmdText, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(conn, cmdText, cmdType, cmdTimeout));
         }
 
         /// <summary>
@@ -890,6 +1275,14 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(conn, cmdText, cmdParameters, cmdType, cmdTimeout));
+        }
+
+        /// <summary>
         /// 返回 DataTable 对象。（异步方法）
         /// </summary>
         /// <param name="conn">SqlConnection 对象</param>
@@ -925,6 +1318,14 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(conn, cmdText, cmdParameters, cmdType, cmdTimeout));
+        }
+
+        /// <summary>
         /// 返回 DataTable 对象。（异步方法）
         /// </summary>
         /// <param name="conn">SqlConnection 对象</param>
@@ -957,6 +1358,14 @@ namespace CSharp.SqlServer {
         /// <returns></returns>
         public async Task<DataTable> FillDataTableAsync(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout) {
             return await FillDataTableAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(conn, cmdText, cmdParameters, cmdType, cmdTimeout));
         }
         #endregion
 
@@ -1001,6 +1410,14 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(string connectionString, string cmdText, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(connectionString, cmdText, cmdType, cmdTimeout));
+        }
+
+        /// <summary>
         /// 返回 DataTable 对象。（异步方法）
         /// </summary>
         /// <param name="connectionString">连接字符串</param>
@@ -1033,6 +1450,14 @@ namespace CSharp.SqlServer {
         /// <returns></returns>
         public async Task<DataTable> FillDataTableAsync(string connectionString, string cmdText, SqlParameter[] cmdParameters, int cmdTimeout) {
             return await FillDataTableAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(string connectionString, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
         }
 
         /// <summary>
@@ -1071,6 +1496,14 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
+        }
+
+        /// <summary>
         /// 返回 DataTable 对象。（异步方法）
         /// </summary>
         /// <param name="connectionString">连接字符串</param>
@@ -1103,6 +1536,14 @@ namespace CSharp.SqlServer {
         /// <returns></returns>
         public async Task<DataTable> FillDataTableAsync(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout) {
             return await FillDataTableAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first result set as a
+        /// DataTable.
+        /// </summary>
+        public async Task<DataTable> FillDataTableAsync(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
+            return await Task.Run(() => FillDataTable(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
         }
         #endregion
     }

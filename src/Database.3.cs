@@ -40,6 +40,17 @@ namespace CSharp.SqlServer
         ) => await FillDataSetAsync(connectionString, cmdText, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            string connectionString,
+            string cmdText,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(connectionString, cmdText, cmdType, cmdTimeout));
+
+        /// <summary>
         /// Fills the Database DataSet
         /// @date 2021-09-21 00:11:49
         /// </summary>
@@ -70,6 +81,18 @@ namespace CSharp.SqlServer
             SqlParameter[] cmdParameters,
             int cmdTimeout
         ) => await FillDataSetAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            string connectionString,
+            string cmdText,
+            SqlParameter[] cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
 
         /// <summary>
         /// Fills the Database DataSet
@@ -104,6 +127,18 @@ namespace CSharp.SqlServer
         ) => await FillDataSetAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            string connectionString,
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
+
+        /// <summary>
         /// Fills the Database DataSet
         /// @date 2021-09-21 00:07:46
         /// </summary>
@@ -136,6 +171,18 @@ namespace CSharp.SqlServer
         ) => await FillDataSetAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            string connectionString,
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
+
+        /// <summary>
         /// Fills the Database DataSet
         /// @date 2021-09-21 00:01:08
         /// </summary>
@@ -160,6 +207,16 @@ namespace CSharp.SqlServer
             string cmdText,
             int cmdTimeout
         ) => await FillDataSetAsync(cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            string cmdText,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(cmdText, cmdType, cmdTimeout));
 
         /// <summary>
         /// Fills the Database DataSet
@@ -191,6 +248,17 @@ namespace CSharp.SqlServer
         ) => await FillDataSetAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            string cmdText,
+            SqlParameter[] cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(cmdText, cmdParameters, cmdType, cmdTimeout));
+
+        /// <summary>
         /// Fills the Database DataSet
         /// @date 2021-09-20 23:52:42
         /// </summary>
@@ -218,6 +286,17 @@ namespace CSharp.SqlServer
             IEnumerable<SqlParameter> cmdParameters,
             int cmdTimeout
         ) => await FillDataSetAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(cmdText, cmdParameters, cmdType, cmdTimeout));
 
         /// <summary>
         /// Fills the Database DataSet
@@ -249,6 +328,17 @@ namespace CSharp.SqlServer
         ) => await FillDataSetAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(cmdText, cmdParameters, cmdType, cmdTimeout));
+
+        /// <summary>
         /// Fills the Database DataSet
         /// @date 2021-09-20 23:45:24
         /// </summary>
@@ -276,6 +366,17 @@ namespace CSharp.SqlServer
             string cmdText,
             int cmdTimeout
         ) => await FillDataSetAsync(conn, cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            SqlConnection conn,
+            string cmdText,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(conn, cmdText, cmdType, cmdTimeout));
 
         /// <summary>
         /// Fills the Database DataSet
@@ -310,6 +411,18 @@ namespace CSharp.SqlServer
         ) => await FillDataSetAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            SqlConnection conn,
+            string cmdText,
+            SqlParameter[] cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(conn, cmdText, cmdParameters, cmdType, cmdTimeout));
+
+        /// <summary>
         /// Fills the Database DataSet
         /// @date 2021-09-20 23:46:31
         /// </summary>
@@ -342,6 +455,18 @@ namespace CSharp.SqlServer
         ) => await FillDataSetAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(conn, cmdText, cmdParameters, cmdType, cmdTimeout));
+
+        /// <summary>
         /// Fills the Database DataSet
         /// @date 2021-09-20 23:44:36
         /// </summary>
@@ -372,6 +497,18 @@ namespace CSharp.SqlServer
             IEnumerable<KeyValuePair<string, object>> cmdParameters,
             int cmdTimeout
         ) => await FillDataSetAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a DataSet with one
+        /// DataTable per result set.
+        /// </summary>
+        public async Task<DataSet> FillDataSetAsync(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        ) => await Task.Run(() => FillDataSet(conn, cmdText, cmdParameters, cmdType, cmdTimeout));
 
         #endregion
 
@@ -410,6 +547,32 @@ namespace CSharp.SqlServer
         ) => ExecuteNonQuery(connectionString, cmdText, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            string connectionString,
+            string cmdText,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return cmd.ExecuteNonQuery();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database the number of rows affected.
         /// @date 2021-09-20 22:55:54
@@ -443,6 +606,35 @@ namespace CSharp.SqlServer
             SqlParameter[] cmdParameters,
             int cmdTimeout
         ) => ExecuteNonQuery(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            string connectionString,
+            string cmdText,
+            SqlParameter[] cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Executes a SQL statement/stored procedure 
@@ -479,6 +671,35 @@ namespace CSharp.SqlServer
         ) => ExecuteNonQuery(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            string connectionString,
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database the number of rows affected.
         /// @date 2021-09-20 23:16:09
@@ -513,6 +734,35 @@ namespace CSharp.SqlServer
         ) => ExecuteNonQuery(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            string connectionString,
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database the number of rows affected.
         /// @date 2021-09-20 22:22:57
@@ -540,6 +790,31 @@ namespace CSharp.SqlServer
             string cmdText,
             int cmdTimeout
         ) => ExecuteNonQuery(cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            string cmdText,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return cmd.ExecuteNonQuery();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Executes a SQL statement/stored procedure 
@@ -574,6 +849,34 @@ namespace CSharp.SqlServer
         ) => ExecuteNonQuery(cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            string cmdText,
+            SqlParameter[] cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database the number of rows affected.
         /// @date 2021-09-20 22:51:12
@@ -604,6 +907,34 @@ namespace CSharp.SqlServer
             IEnumerable<SqlParameter> cmdParameters,
             int cmdTimeout
         ) => ExecuteNonQuery(cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Executes a SQL statement/stored procedure 
@@ -638,6 +969,34 @@ namespace CSharp.SqlServer
         ) => ExecuteNonQuery(cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database the number of rows affected. @date 2021-09-20 23:58:15
         /// </summary>
@@ -665,6 +1024,31 @@ namespace CSharp.SqlServer
             string cmdText,
             int cmdTimeout
         ) => ExecuteNonQuery(conn, cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            SqlConnection conn,
+            string cmdText,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return cmd.ExecuteNonQuery();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Executes a SQL statement/stored procedure 
@@ -699,6 +1083,34 @@ namespace CSharp.SqlServer
         ) => ExecuteNonQuery(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            SqlConnection conn,
+            string cmdText,
+            SqlParameter[] cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database the number of rows affected. @date 2021-09-20 23:57:01
         /// </summary>
@@ -729,6 +1141,34 @@ namespace CSharp.SqlServer
             IEnumerable<SqlParameter> cmdParameters,
             int cmdTimeout
         ) => ExecuteNonQuery(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Executes a SQL statement/stored procedure 
@@ -763,6 +1203,34 @@ namespace CSharp.SqlServer
         ) => ExecuteNonQuery(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database the number of rows affected. @date 2021-09-20 23:37:15
         /// </summary>
@@ -790,6 +1258,32 @@ namespace CSharp.SqlServer
             string cmdText,
             int cmdTimeout
         ) => ExecuteNonQuery(trans, cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            SqlTransaction trans,
+            string cmdText,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(trans.Connection, cmd, cmdText, cmdType, cmdTimeout);
+                    cmd.Transaction = trans;
+                    return cmd.ExecuteNonQuery();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Executes a SQL statement/stored procedure 
@@ -824,6 +1318,35 @@ namespace CSharp.SqlServer
         ) => ExecuteNonQuery(trans, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            SqlTransaction trans,
+            string cmdText,
+            SqlParameter[] cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(trans.Connection, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    cmd.Transaction = trans;
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database the number of rows affected. @date 2021-09-20 23:38:04
         /// </summary>
@@ -853,6 +1376,35 @@ namespace CSharp.SqlServer
             string cmdText,
             IEnumerable<SqlParameter> cmdParameters,
             int cmdTimeout) => ExecuteNonQuery(trans, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            SqlTransaction trans,
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(trans.Connection, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    cmd.Transaction = trans;
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Executes a SQL statement/stored procedure 
@@ -886,6 +1438,35 @@ namespace CSharp.SqlServer
             IEnumerable<KeyValuePair<string, object>> cmdParameters,
             int cmdTimeout
         ) => ExecuteNonQuery(trans, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public int ExecuteNonQuery(
+            SqlTransaction trans,
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(trans.Connection, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    cmd.Transaction = trans;
+                    var val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         #endregion
 
@@ -924,6 +1505,32 @@ namespace CSharp.SqlServer
         ) => ExecuteScalar(connectionString, cmdText, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            string connectionString,
+            string cmdText,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return cmd.ExecuteScalar();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database returning the result.
         /// @date 2021-09-20 23:22:43
@@ -957,6 +1564,35 @@ namespace CSharp.SqlServer
             SqlParameter[] cmdParameters,
             int cmdTimeout
         ) => ExecuteScalar(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            string connectionString,
+            string cmdText,
+            SqlParameter[] cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = cmd.ExecuteScalar();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Executes a SQL statement/stored procedure 
@@ -994,6 +1630,35 @@ namespace CSharp.SqlServer
         ) => ExecuteScalar(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            string connectionString,
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = cmd.ExecuteScalar();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database returning the result.
         /// @date 2021-09-20 23:26:09
@@ -1029,6 +1694,35 @@ namespace CSharp.SqlServer
         ) => ExecuteScalar(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            string connectionString,
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = cmd.ExecuteScalar();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database returning the result.
         /// @date 2021-09-20 21:28:58
@@ -1056,6 +1750,31 @@ namespace CSharp.SqlServer
             string cmdText,
             int cmdTimeout
         ) => ExecuteScalar(cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            string cmdText,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return cmd.ExecuteScalar();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Executes a SQL statement/stored procedure 
@@ -1090,6 +1809,34 @@ namespace CSharp.SqlServer
         ) => ExecuteScalar(cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            string cmdText,
+            SqlParameter[] cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = cmd.ExecuteScalar();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database returning the result.
         /// @date 2021-09-20 21:29:38
@@ -1120,6 +1867,34 @@ namespace CSharp.SqlServer
             IEnumerable<SqlParameter> cmdParameters,
             int cmdTimeout
         ) => ExecuteScalar(cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = cmd.ExecuteScalar();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Executes a SQL statement/stored procedure 
@@ -1154,6 +1929,34 @@ namespace CSharp.SqlServer
         ) => ExecuteScalar(cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = cmd.ExecuteScalar();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Executes a SQL statement/stored procedure 
         /// against the database returning the result. @date 2021-09-20 23:56:59
         /// </summary>
@@ -1181,6 +1984,31 @@ namespace CSharp.SqlServer
             string cmdText,
             int cmdTimeout
         ) => ExecuteScalar(conn, cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            SqlConnection conn,
+            string cmdText,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return cmd.ExecuteScalar();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Executes a SQL statement/stored procedure 
@@ -1216,6 +2044,148 @@ namespace CSharp.SqlServer
             SqlParameter[] cmdParameters,
             int cmdTimeout
         ) => ExecuteScalar(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            SqlConnection conn,
+            string cmdText,
+            SqlParameter[] cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = cmd.ExecuteScalar();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public object ExecuteScalar(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters
+        ) => ExecuteScalar(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public object ExecuteScalar(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            CommandType cmdType
+        ) => ExecuteScalar(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public object ExecuteScalar(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            int cmdTimeout
+        ) => ExecuteScalar(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<SqlParameter> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = cmd.ExecuteScalar();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public object ExecuteScalar(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters
+        ) => ExecuteScalar(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public object ExecuteScalar(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            CommandType cmdType
+        ) => ExecuteScalar(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public object ExecuteScalar(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            int cmdTimeout
+        ) => ExecuteScalar(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public object ExecuteScalar(
+            SqlConnection conn,
+            string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters,
+            CommandType cmdType,
+            int cmdTimeout
+        )
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = cmd.ExecuteScalar();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         #endregion
 

@@ -20,6 +20,74 @@ namespace CSharp.SqlServer
         #region ExecuteReader
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText)
+        {
+            return ExecuteReader(connectionString, cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, CommandType cmdType)
+        {
+            return ExecuteReader(connectionString, cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, int cmdTimeout)
+        {
+            return ExecuteReader(connectionString, cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, CommandType cmdType, int cmdTimeout)
+        {
+            var conn = new SqlConnection(connectionString);
+            var cmd = new SqlCommand();
+            try
+            {
+                PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, SqlParameter[] cmdParameters)
+        {
+            return ExecuteReader(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return ExecuteReader(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return ExecuteReader(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// Opens a connection from the given connection string and returns a forward-only reader
         /// over the command's results. The caller owns the returned reader and must close or
         /// dispose it, because that is the only thing that releases the connection opened here.
@@ -55,6 +123,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return ExecuteReader(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteReader(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteReader(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// Same as the array overload, but the parameters come as any sequence of SqlParameter
         /// objects. The connection comes from the connection string, and the returned reader closes
         /// it when it is closed.
@@ -80,6 +172,30 @@ namespace CSharp.SqlServer
                 if (conn.State != ConnectionState.Closed) conn.Close();
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return ExecuteReader(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteReader(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteReader(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -110,6 +226,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText)
+        {
+            return ExecuteReader(cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText, CommandType cmdType)
+        {
+            return ExecuteReader(cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText, int cmdTimeout)
+        {
+            return ExecuteReader(cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// Uses the stored ConnectionString and takes no parameters. The caller must close the
         /// returned reader to release the connection.
         /// </summary>
@@ -130,6 +270,30 @@ namespace CSharp.SqlServer
                 if (conn.State != ConnectionState.Closed) conn.Close();
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText, SqlParameter[] cmdParameters)
+        {
+            return ExecuteReader(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return ExecuteReader(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return ExecuteReader(cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -158,6 +322,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return ExecuteReader(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteReader(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteReader(cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// Uses the stored ConnectionString and takes a sequence of SqlParameter objects. The
         /// caller closes the returned reader to release the connection.
         /// </summary>
@@ -180,6 +368,30 @@ namespace CSharp.SqlServer
                 if (conn.State != ConnectionState.Closed) conn.Close();
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return ExecuteReader(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteReader(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteReader(cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -208,6 +420,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText)
+        {
+            return ExecuteReader(conn, cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText, CommandType cmdType)
+        {
+            return ExecuteReader(conn, cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText, int cmdTimeout)
+        {
+            return ExecuteReader(conn, cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// Runs on a connection the caller supplies. Because of CloseConnection, closing the
         /// returned reader also closes that connection, so the caller cannot keep using it
         /// afterwards without opening it again.
@@ -229,6 +465,30 @@ namespace CSharp.SqlServer
                 if (conn.State != ConnectionState.Closed) conn.Close();
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters)
+        {
+            return ExecuteReader(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return ExecuteReader(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return ExecuteReader(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -256,6 +516,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return ExecuteReader(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteReader(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteReader(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// Runs on the caller's connection with a sequence of SqlParameter objects. Closing the
         /// returned reader closes that connection.
         /// </summary>
@@ -278,6 +562,30 @@ namespace CSharp.SqlServer
                 if (conn.State != ConnectionState.Closed) conn.Close();
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return ExecuteReader(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteReader(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public SqlDataReader ExecuteReader(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteReader(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -308,6 +616,30 @@ namespace CSharp.SqlServer
         #endregion
 
         #region ExecuteXmlReader
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText, CommandType cmdType)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText, int cmdTimeout)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, CommandType, cmdTimeout);
+        }
 
         /// <summary>
         /// XmlReader不需要显示的预取数据, 它只是提供了一个简单的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
@@ -345,6 +677,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText, SqlParameter[] cmdParameters)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
@@ -374,6 +730,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -409,6 +789,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteXmlReader(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
@@ -440,6 +844,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText)
+        {
+            return ExecuteXmlReader(cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText, CommandType cmdType)
+        {
+            return ExecuteXmlReader(cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText, int cmdTimeout)
+        {
+            return ExecuteXmlReader(cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
@@ -465,6 +893,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText, SqlParameter[] cmdParameters)
+        {
+            return ExecuteXmlReader(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return ExecuteXmlReader(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return ExecuteXmlReader(cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -499,6 +951,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return ExecuteXmlReader(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteXmlReader(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteXmlReader(cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
@@ -526,6 +1002,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return ExecuteXmlReader(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteXmlReader(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteXmlReader(cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -559,6 +1059,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText)
+        {
+            return ExecuteXmlReader(conn, cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText, CommandType cmdType)
+        {
+            return ExecuteXmlReader(conn, cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText, int cmdTimeout)
+        {
+            return ExecuteXmlReader(conn, cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
@@ -585,6 +1109,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters)
+        {
+            return ExecuteXmlReader(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return ExecuteXmlReader(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return ExecuteXmlReader(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -618,6 +1166,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return ExecuteXmlReader(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteXmlReader(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteXmlReader(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
@@ -645,6 +1217,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return ExecuteXmlReader(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return ExecuteXmlReader(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public XmlReader ExecuteXmlReader(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return ExecuteXmlReader(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -682,6 +1278,30 @@ namespace CSharp.SqlServer
         #region FillDataTable
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText)
+        {
+            return FillDataTable(connectionString, cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText, CommandType cmdType)
+        {
+            return FillDataTable(connectionString, cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText, int cmdTimeout)
+        {
+            return FillDataTable(connectionString, cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// 执行命令返回DataTable
         /// </summary>
         /// <param name="connectionString">数据库连接字符串</param>
@@ -714,6 +1334,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText, SqlParameter[] cmdParameters)
+        {
+            return FillDataTable(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return FillDataTable(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return FillDataTable(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -754,6 +1398,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return FillDataTable(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return FillDataTable(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return FillDataTable(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// 填充DataTable
         /// </summary>
         /// <param name="connectionString">数据库连接字符串</param>
@@ -786,6 +1454,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return FillDataTable(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return FillDataTable(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return FillDataTable(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -824,6 +1516,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText)
+        {
+            return FillDataTable(cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText, CommandType cmdType)
+        {
+            return FillDataTable(cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText, int cmdTimeout)
+        {
+            return FillDataTable(cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// 填充DataTable
         /// </summary>
         /// <param name="cmdText">存储过程名称或者sql命令语句</param>
@@ -853,6 +1569,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText, SqlParameter[] cmdParameters)
+        {
+            return FillDataTable(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return FillDataTable(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return FillDataTable(cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -891,6 +1631,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return FillDataTable(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return FillDataTable(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return FillDataTable(cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// 填充DataTable
         /// </summary>
         /// <param name="cmdText">存储过程名称或者sql命令语句</param>
@@ -922,6 +1686,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return FillDataTable(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return FillDataTable(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return FillDataTable(cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -959,6 +1747,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText)
+        {
+            return FillDataTable(conn, cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText, CommandType cmdType)
+        {
+            return FillDataTable(conn, cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText, int cmdTimeout)
+        {
+            return FillDataTable(conn, cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// 填充DataTable
         /// </summary>
         /// <param name="conn">数据库连接</param>
@@ -989,6 +1801,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters)
+        {
+            return FillDataTable(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return FillDataTable(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return FillDataTable(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -1028,6 +1864,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return FillDataTable(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return FillDataTable(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return FillDataTable(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// 填充DataTable
         /// </summary>
         /// <param name="conn">数据库连接</param>
@@ -1059,6 +1919,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return FillDataTable(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return FillDataTable(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataTable FillDataTable(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return FillDataTable(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -1100,6 +1984,30 @@ namespace CSharp.SqlServer
         #region FillDataSet
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText)
+        {
+            return FillDataSet(connectionString, cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText, CommandType cmdType)
+        {
+            return FillDataSet(connectionString, cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText, int cmdTimeout)
+        {
+            return FillDataSet(connectionString, cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// 填充DataSet
         /// </summary>
         /// <param name="connectionString">数据库连接字符串</param>
@@ -1130,6 +2038,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText, SqlParameter[] cmdParameters)
+        {
+            return FillDataSet(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return FillDataSet(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return FillDataSet(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <param name="connectionString">数据库连接字符串</param>

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
+using System.Threading.Tasks;
 
 namespace CSharp.SqlServer
 {
@@ -24,6 +25,33 @@ namespace CSharp.SqlServer
 
         #endregion
 
+        #region Properties
+
+        /// <summary>
+        /// Connection string to SQL Server database, used by the overloads that take no connection.
+        /// </summary>
+        public string ConnectionString { get; set; }
+
+        /// <summary>
+        /// Indicates or specifies how the CommandText property is interpreted.
+        /// </summary>
+        public CommandType CommandType
+        {
+            get => _commandType;
+            set => _commandType = value;
+        }
+
+        /// <summary>
+        /// Wait time in seconds before terminating the attempt to execute a command and generating an error.
+        /// </summary>
+        public int CommandTimeout
+        {
+            get => _commandTimeout;
+            set => _commandTimeout = value;
+        }
+
+        #endregion
+
         #region Constructor
 
         /// <summary>
@@ -34,7 +62,142 @@ namespace CSharp.SqlServer
 
         #endregion
 
+        #region Connection Methods
+
+        /// <summary>
+        /// Opens a connection with the ConnectionString property and closes it again.
+        /// </summary>
+        public void OpenConnect() => OpenConnect(ConnectionString);
+
+        /// <summary>
+        /// Opens a connection with the given connection string and closes it again; throws when
+        /// the server can't be reached.
+        /// </summary>
+        public void OpenConnect(string connectionString)
+        {
+            using (SqlConnection conn = new SqlConnection(connectionString))
+            {
+                conn.Open();
+            }
+        }
+
+        /// <summary>
+        /// Opens a connection with the ConnectionString property and closes it again.
+        /// </summary>
+        public async Task OpenConnectAsync() => await OpenConnectAsync(ConnectionString);
+
+        /// <summary>
+        /// Opens a connection with the given connection string and closes it again; throws when
+        /// the server can't be reached.
+        /// </summary>
+        public async Task OpenConnectAsync(string connectionString)
+        {
+            using (SqlConnection conn = new SqlConnection(connectionString))
+            {
+                await conn.OpenAsync();
+            }
+        }
+
+        /// <summary>
+        /// Same as OpenConnect.
+        /// </summary>
+        public void ExecuteConnect() => OpenConnect();
+
+        /// <summary>
+        /// Same as OpenConnect.
+        /// </summary>
+        public void ExecuteConnect(string connectionString) => OpenConnect(connectionString);
+
+        /// <summary>
+        /// Same as OpenConnectAsync.
+        /// </summary>
+        public async Task ExecuteConnectAsync() => await OpenConnectAsync();
+
+        /// <summary>
+        /// Same as OpenConnectAsync.
+        /// </summary>
+        public async Task ExecuteConnectAsync(string connectionString) => await OpenConnectAsync(connectionString);
+
+        /// <summary>
+        /// Creates a new SqlConnection for the ConnectionString property.
+        /// </summary>
+        public SqlConnection CreateConnection() => CreateConnection(ConnectionString);
+
+        /// <summary>
+        /// Creates a new SqlConnection for the given connection string.
+        /// </summary>
+        public SqlConnection CreateConnection(string connectionString) => new SqlConnection(connectionString);
+
+        #endregion
+
+        #region Prepare Command Method
+
+        /// <summary>
+        /// Opens the connection when it isn't open, then sets the command's connection, text, type
+        /// and timeout.
+        /// </summary>
+        private static void PrepareCommand(SqlConnection conn, SqlCommand cmd, string cmdText,
+            CommandType cmdType, int cmdTimeout)
+        {
+            if (conn.State != ConnectionState.Open) conn.Open();
+            cmd.Connection = conn;
+            cmd.CommandText = cmdText;
+            cmd.CommandType = cmdType;
+            cmd.CommandTimeout = cmdTimeout;
+        }
+
+        /// <summary>
+        /// Prepares the command and adds the caller's SqlParameter objects to it.
+        /// </summary>
+        private static void PrepareCommand(SqlConnection conn, SqlCommand cmd, string cmdText,
+            IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+            if (cmdParameters == null) return;
+            foreach (SqlParameter parameter in cmdParameters)
+                cmd.Parameters.Add(parameter);
+        }
+
+        /// <summary>
+        /// Prepares the command and adds a SqlParameter for each name/value pair, with its value
+        /// as given.
+        /// </summary>
+        private static void PrepareCommand(SqlConnection conn, SqlCommand cmd, string cmdText,
+            IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+            if (cmdParameters == null) return;
+            foreach (KeyValuePair<string, object> pair in cmdParameters)
+                cmd.Parameters.Add(new SqlParameter(pair.Key, pair.Value));
+        }
+
+        #endregion
+
         #region Fills DataSet Method
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return FillDataSet(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return FillDataSet(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return FillDataSet(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
 
         /// <summary>
         /// Fills the <see cref="T:System.Data.DataSet" /> with values from a data source.
@@ -110,6 +273,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return FillDataSet(connectionString, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return FillDataSet(connectionString, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return FillDataSet(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// Fills the <see cref="T:System.Data.DataSet" /> with values from a data source.
         /// </summary>
         /// <param name="connectionString">
@@ -167,6 +354,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText)
+        {
+            return FillDataSet(cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText, CommandType cmdType)
+        {
+            return FillDataSet(cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText, int cmdTimeout)
+        {
+            return FillDataSet(cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// Fills the <see cref="T:System.Data.DataSet" /> with values from a data source.
         /// </summary>
         /// <param name="cmdText">
@@ -210,6 +421,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText, SqlParameter[] cmdParameters)
+        {
+            return FillDataSet(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return FillDataSet(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return FillDataSet(cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -267,6 +502,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return FillDataSet(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return FillDataSet(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return FillDataSet(cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// Fills the <see cref="T:System.Data.DataSet" /> with values from a data source.
         /// </summary>
         /// <param name="cmdText">
@@ -313,6 +572,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return FillDataSet(cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return FillDataSet(cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return FillDataSet(cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -370,6 +653,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText)
+        {
+            return FillDataSet(conn, cmdText, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText, CommandType cmdType)
+        {
+            return FillDataSet(conn, cmdText, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText, int cmdTimeout)
+        {
+            return FillDataSet(conn, cmdText, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// Fills the <see cref="T:System.Data.DataSet" /> with values from a data source.
         /// </summary>
         /// <param name="conn">System.Data.SqlClient.SqlConnection object</param>
@@ -415,6 +722,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters)
+        {
+            return FillDataSet(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType)
+        {
+            return FillDataSet(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, int cmdTimeout)
+        {
+            return FillDataSet(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>
@@ -469,6 +800,30 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters)
+        {
+            return FillDataSet(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType)
+        {
+            return FillDataSet(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, int cmdTimeout)
+        {
+            return FillDataSet(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+        }
+
+        /// <summary>
         /// Fills the <see cref="T:System.Data.DataSet" /> with values from a data source.
         /// </summary>
         /// <param name="conn">System.Data.SqlClient.SqlConnection object</param>
@@ -514,6 +869,30 @@ namespace CSharp.SqlServer
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType and CommandTimeout properties.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters)
+        {
+            return FillDataSet(conn, cmdText, cmdParameters, CommandType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandTimeout property as the timeout.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType)
+        {
+            return FillDataSet(conn, cmdText, cmdParameters, cmdType, CommandTimeout);
+        }
+
+        /// <summary>
+        /// Same as the full form, with the CommandType property as the command type.
+        /// </summary>
+        public DataSet FillDataSet(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout)
+        {
+            return FillDataSet(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
         }
 
         /// <summary>

@@ -47,6 +47,27 @@ namespace CSharp.SqlServer
             await ExecuteNonQueryAsync(connectionString, cmdText, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(string connectionString, string cmdText, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return await cmd.ExecuteNonQueryAsync();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// 执行一个语句,直接传入数据库的连接字符串和执行语句,返回有多少行受影响
         /// </summary>
         /// <param name="connectionString">数据库字符串</param>
@@ -82,6 +103,29 @@ namespace CSharp.SqlServer
             await ExecuteNonQueryAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(string connectionString, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// 执行一个语句,直接传入数据库的连接字符串和执行语句,返回有多少行受影响
         /// </summary>
         /// <param name="connectionString">数据库字符串</param>
@@ -117,6 +161,29 @@ namespace CSharp.SqlServer
             await ExecuteNonQueryAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// 执行一个语句,直接传入数据库的连接字符串和执行语句,返回有多少行受影响
         /// </summary>
         /// <param name="connectionString">数据库字符串</param>
@@ -150,6 +217,29 @@ namespace CSharp.SqlServer
         public async Task<int> ExecuteNonQueryAsync(string connectionString, string cmdText,
                 IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout) =>
             await ExecuteNonQueryAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// With only command text, no connection string, connection or transaction is passed here.
@@ -175,6 +265,27 @@ namespace CSharp.SqlServer
             await ExecuteNonQueryAsync(cmdText, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(string cmdText, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return await cmd.ExecuteNonQueryAsync();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// An array argument binds to this overload rather than the IEnumerable&lt;SqlParameter&gt;
         /// one, because the array type is the more specific match. A bare null as the second
         /// argument does not compile, because several overloads can take it.
@@ -195,6 +306,29 @@ namespace CSharp.SqlServer
         /// </summary>
         public async Task<int> ExecuteNonQueryAsync(string cmdText, SqlParameter[] cmdParameters, int cmdTimeout) =>
             await ExecuteNonQueryAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Any sequence of SqlParameter that is not typed as an array comes here, for example a
@@ -220,6 +354,29 @@ namespace CSharp.SqlServer
             await ExecuteNonQueryAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Name/value pairs, such as a Dictionary&lt;string, object&gt;, are passed through
         /// unchanged. Turning them into SqlParameter objects is left to the five-argument overload.
         /// </summary>
@@ -242,6 +399,29 @@ namespace CSharp.SqlServer
             await ExecuteNonQueryAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// The caller supplies the SqlConnection. This layer passes it on as it is and neither
         /// opens nor disposes it here.
         /// </summary>
@@ -259,6 +439,26 @@ namespace CSharp.SqlServer
         /// </summary>
         public async Task<int> ExecuteNonQueryAsync(SqlConnection conn, string cmdText, int cmdTimeout) =>
             await ExecuteNonQueryAsync(conn, cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(SqlConnection conn, string cmdText, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return await cmd.ExecuteNonQueryAsync();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Array parameters on a caller-owned connection. The array overload wins over the
@@ -282,6 +482,28 @@ namespace CSharp.SqlServer
             await ExecuteNonQueryAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// A non-array parameter sequence on a caller-owned connection. Both defaults apply.
         /// </summary>
         public async Task<int> ExecuteNonQueryAsync(SqlConnection conn, string cmdText,
@@ -301,6 +523,28 @@ namespace CSharp.SqlServer
         public async Task<int> ExecuteNonQueryAsync(SqlConnection conn, string cmdText,
                 IEnumerable<SqlParameter> cmdParameters, int cmdTimeout) =>
             await ExecuteNonQueryAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Name/value pairs on a caller-owned connection are handed to the five-argument overload
@@ -325,6 +569,28 @@ namespace CSharp.SqlServer
             await ExecuteNonQueryAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// The transaction is passed on as it is. Committing or rolling it back stays with the
         /// caller, since nothing here ends it.
         /// </summary>
@@ -342,6 +608,27 @@ namespace CSharp.SqlServer
         /// </summary>
         public async Task<int> ExecuteNonQueryAsync(SqlTransaction trans, string cmdText, int cmdTimeout) =>
             await ExecuteNonQueryAsync(trans, cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(SqlTransaction trans, string cmdText, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(trans.Connection, cmd, cmdText, cmdType, cmdTimeout);
+                    cmd.Transaction = trans;
+                    return await cmd.ExecuteNonQueryAsync();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Array parameters within a caller-owned transaction. Both defaults apply.
@@ -362,6 +649,29 @@ namespace CSharp.SqlServer
         public async Task<int> ExecuteNonQueryAsync(SqlTransaction trans, string cmdText, SqlParameter[] cmdParameters,
                 int cmdTimeout) =>
             await ExecuteNonQueryAsync(trans, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(SqlTransaction trans, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(trans.Connection, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    cmd.Transaction = trans;
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// A non-array parameter sequence within the transaction. Both defaults apply.
@@ -385,6 +695,29 @@ namespace CSharp.SqlServer
             await ExecuteNonQueryAsync(trans, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(SqlTransaction trans, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(trans.Connection, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    cmd.Transaction = trans;
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Name/value pairs within the transaction are forwarded without conversion.
         /// </summary>
         public async Task<int> ExecuteNonQueryAsync(SqlTransaction trans, string cmdText,
@@ -404,6 +737,29 @@ namespace CSharp.SqlServer
         public async Task<int> ExecuteNonQueryAsync(SqlTransaction trans, string cmdText,
                 IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout) =>
             await ExecuteNonQueryAsync(trans, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the number of rows
+        /// affected.
+        /// </summary>
+        public async Task<int> ExecuteNonQueryAsync(SqlTransaction trans, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(trans.Connection, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    cmd.Transaction = trans;
+                    var val = await cmd.ExecuteNonQueryAsync();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// 直接传入数据库连接字符串,返回结果集中的第一行第一列
@@ -433,6 +789,27 @@ namespace CSharp.SqlServer
         /// <returns>结果集中的第一行第一列</returns>
         public async Task<object> ExecuteScalarAsync(string connectionString, string cmdText, int cmdTimeout) =>
             await ExecuteScalarAsync(connectionString, cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(string connectionString, string cmdText, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return await cmd.ExecuteScalarAsync();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// 直接传入数据库连接字符串,返回结果集中的第一行第一列
@@ -470,6 +847,29 @@ namespace CSharp.SqlServer
                 await ExecuteScalarAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(string connectionString, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteScalarAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// A scalar query with a non-array SqlParameter sequence. Type and timeout come from the
         /// shared defaults read at call time.
         /// </summary>
@@ -490,6 +890,29 @@ namespace CSharp.SqlServer
         public async Task<object> ExecuteScalarAsync(string connectionString, string cmdText,
                 IEnumerable<SqlParameter> cmdParameters, int cmdTimeout) =>
             await ExecuteScalarAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteScalarAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Name/value pairs are forwarded unchanged to the five-argument scalar overload.
@@ -513,6 +936,29 @@ namespace CSharp.SqlServer
             await ExecuteScalarAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(connectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteScalarAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// A scalar call with command text only, so no connection string, connection or transaction
         /// is passed. Both defaults apply.
         /// </summary>
@@ -531,6 +977,27 @@ namespace CSharp.SqlServer
         /// </summary>
         public async Task<object> ExecuteScalarAsync(string cmdText, int cmdTimeout) =>
             await ExecuteScalarAsync(cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(string cmdText, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return await cmd.ExecuteScalarAsync();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// An array binds here ahead of the IEnumerable&lt;SqlParameter&gt; overload. A bare null
@@ -552,6 +1019,29 @@ namespace CSharp.SqlServer
             await ExecuteScalarAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteScalarAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// A non-array SqlParameter sequence. Both defaults apply.
         /// </summary>
         public async Task<object> ExecuteScalarAsync(string cmdText, IEnumerable<SqlParameter> cmdParameters) =>
@@ -570,6 +1060,29 @@ namespace CSharp.SqlServer
         public async Task<object> ExecuteScalarAsync(string cmdText, IEnumerable<SqlParameter> cmdParameters,
                 int cmdTimeout) =>
             await ExecuteScalarAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteScalarAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Name/value pairs are forwarded unchanged.
@@ -593,6 +1106,29 @@ namespace CSharp.SqlServer
             await ExecuteScalarAsync(cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var conn = new SqlConnection(ConnectionString))
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteScalarAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// A scalar call on a caller-supplied connection, which is passed on as it is. Both
         /// defaults apply.
         /// </summary>
@@ -610,6 +1146,26 @@ namespace CSharp.SqlServer
         /// </summary>
         public async Task<object> ExecuteScalarAsync(SqlConnection conn, string cmdText, int cmdTimeout) =>
             await ExecuteScalarAsync(conn, cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(SqlConnection conn, string cmdText, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                    return await cmd.ExecuteScalarAsync();
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// Array parameters on a caller-owned connection. Both defaults apply.
@@ -630,6 +1186,28 @@ namespace CSharp.SqlServer
         public async Task<object> ExecuteScalarAsync(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters,
                 int cmdTimeout) =>
             await ExecuteScalarAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(SqlConnection conn, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteScalarAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// A non-array parameter sequence on a caller-owned connection. Both defaults apply.
@@ -653,6 +1231,28 @@ namespace CSharp.SqlServer
             await ExecuteScalarAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(SqlConnection conn, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteScalarAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Name/value pairs on a caller-owned connection are forwarded unchanged.
         /// </summary>
         public async Task<object> ExecuteScalarAsync(SqlConnection conn, string cmdText,
@@ -672,6 +1272,28 @@ namespace CSharp.SqlServer
         public async Task<object> ExecuteScalarAsync(SqlConnection conn, string cmdText,
                 IEnumerable<KeyValuePair<string, object>> cmdParameters, int cmdTimeout) =>
             await ExecuteScalarAsync(conn, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns the first column of the
+        /// first row.
+        /// </summary>
+        public async Task<object> ExecuteScalarAsync(SqlConnection conn, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            try
+            {
+                using (var cmd = new SqlCommand())
+                {
+                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                    var obj = await cmd.ExecuteScalarAsync();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
 
         /// <summary>
         /// 直接传入数据库连接字符串,可以返回 SqlDataReader 查询结果
@@ -701,6 +1323,26 @@ namespace CSharp.SqlServer
         /// <returns>SqlDataReader</returns>
         public async Task<SqlDataReader> ExecuteReaderAsync(string connectionString, string cmdText, int cmdTimeout) =>
             await ExecuteReaderAsync(connectionString, cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(string connectionString, string cmdText, CommandType cmdType, int cmdTimeout)
+        {
+            var conn = new SqlConnection(connectionString);
+            var cmd = new SqlCommand();
+            try
+            {
+                PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                return await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
+        }
 
         /// <summary>
         /// 直接传入数据库连接字符串,可以返回 SqlDataReader 查询结果
@@ -738,6 +1380,28 @@ namespace CSharp.SqlServer
             await ExecuteReaderAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(string connectionString, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            var conn = new SqlConnection(connectionString);
+            var cmd = new SqlCommand();
+            try
+            {
+                PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+                cmd.Parameters.Clear();
+                return rdr;
+            }
+            catch
+            {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
+        }
+
+        /// <summary>
         /// A reader query with a non-array SqlParameter sequence. Type and timeout come from the
         /// shared defaults read at call time.
         /// </summary>
@@ -758,6 +1422,28 @@ namespace CSharp.SqlServer
         public async Task<SqlDataReader> ExecuteReaderAsync(string connectionString, string cmdText,
                 IEnumerable<SqlParameter> cmdParameters, int cmdTimeout) =>
             await ExecuteReaderAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            var conn = new SqlConnection(connectionString);
+            var cmd = new SqlCommand();
+            try
+            {
+                PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+                cmd.Parameters.Clear();
+                return rdr;
+            }
+            catch
+            {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
+        }
 
         /// <summary>
         /// Name/value pairs are forwarded unchanged to the five-argument reader overload.
@@ -781,6 +1467,28 @@ namespace CSharp.SqlServer
             await ExecuteReaderAsync(connectionString, cmdText, cmdParameters, CommandType, cmdTimeout);
 
         /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout)
+        {
+            var conn = new SqlConnection(connectionString);
+            var cmd = new SqlCommand();
+            try
+            {
+                PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
+                var rdr = await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+                cmd.Parameters.Clear();
+                return rdr;
+            }
+            catch
+            {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
+        }
+
+        /// <summary>
         /// A reader call with command text only, so no connection string, connection or transaction
         /// is passed. Both defaults apply.
         /// </summary>
@@ -799,5 +1507,25 @@ namespace CSharp.SqlServer
         /// </summary>
         public async Task<SqlDataReader> ExecuteReaderAsync(string cmdText, int cmdTimeout) =>
             await ExecuteReaderAsync(cmdText, CommandType, cmdTimeout);
+
+        /// <summary>
+        /// Runs the command with the given type and timeout and returns a SqlDataReader; closing
+        /// the reader closes the connection.
+        /// </summary>
+        public async Task<SqlDataReader> ExecuteReaderAsync(string cmdText, CommandType cmdType, int cmdTimeout)
+        {
+            var conn = new SqlConnection(ConnectionString);
+            var cmd = new SqlCommand();
+            try
+            {
+                PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
+                return await cmd.ExecuteReaderAsync(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                if (conn.State != ConnectionState.Closed) conn.Close();
+                throw;
+            }
+        }
     }
 }
