@@ -1,0 +1,10 @@
+// A stand-in for SQL Server: speaks enough TDS for System.Data.SqlClient and runs the SQL on SQLite.
+// Usage: dotnet run --project stubs/SqlServerStandIn -- PORT   (0 = any free port)
+using System;
+using System.Threading;
+using SqlServerStandIn;
+
+var port = args.Length > 0 ? int.Parse(args[0]) : 14333;
+using var server = StandInServer.Start(port);
+Console.WriteLine($"listening on 127.0.0.1:{server.Port}");
+Thread.Sleep(Timeout.Infinite);
