@@ -434,20 +434,12 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
-        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
-        /// XML result.
+        /// Runs the sync twin on the thread pool: the connection is disposed on return, and
+        /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
+        /// one reads its first buffer when it is created.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, CommandType cmdType, int cmdTimeout) {
-            try {
-                using (var conn = new SqlConnection(connectionString))
-                using (var cmd = new SqlCommand()) {
-                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
-                    return await cmd.ExecuteXmlReaderAsync();
-                }
-            }
-            catch {
-                throw;
-            }
+            return await Task.Run(() => ExecuteXmlReader(connectionString, cmdText, cmdType, cmdTimeout));
         }
 
         /// <summary>
@@ -486,22 +478,12 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
-        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
-        /// XML result.
+        /// Runs the sync twin on the thread pool: the connection is disposed on return, and
+        /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
+        /// one reads its first buffer when it is created.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
-            try {
-                using (var conn = new SqlConnection(connectionString))
-                using (var cmd = new SqlCommand()) {
-                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = await cmd.ExecuteXmlReaderAsync();
-                    cmd.Parameters.Clear();
-                    return obj;
-                }
-            }
-            catch {
-                throw;
-            }
+            return await Task.Run(() => ExecuteXmlReader(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
         }
 
         /// <summary>
@@ -540,22 +522,12 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
-        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
-        /// XML result.
+        /// Runs the sync twin on the thread pool: the connection is disposed on return, and
+        /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
+        /// one reads its first buffer when it is created.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
-            try {
-                using (var conn = new SqlConnection(connectionString))
-                using (var cmd = new SqlCommand()) {
-                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = await cmd.ExecuteXmlReaderAsync();
-                    cmd.Parameters.Clear();
-                    return obj;
-                }
-            }
-            catch {
-                throw;
-            }
+            return await Task.Run(() => ExecuteXmlReader(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
         }
 
         /// <summary>
@@ -594,22 +566,12 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
-        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
-        /// XML result.
+        /// Runs the sync twin on the thread pool: the connection is disposed on return, and
+        /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
+        /// one reads its first buffer when it is created.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
-            try {
-                using (var conn = new SqlConnection(connectionString))
-                using (var cmd = new SqlCommand()) {
-                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = await cmd.ExecuteXmlReaderAsync();
-                    cmd.Parameters.Clear();
-                    return obj;
-                }
-            }
-            catch {
-                throw;
-            }
+            return await Task.Run(() => ExecuteXmlReader(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
         }
         #endregion
 
@@ -646,20 +608,12 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
-        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
-        /// XML result.
+        /// Runs the sync twin on the thread pool: the connection is disposed on return, and
+        /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
+        /// one reads its first buffer when it is created.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, CommandType cmdType, int cmdTimeout) {
-            try {
-                using (var conn = new SqlConnection(ConnectionString))
-                using (var cmd = new SqlCommand()) {
-                    PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
-                    return await cmd.ExecuteXmlReaderAsync();
-                }
-            }
-            catch {
-                throw;
-            }
+            return await Task.Run(() => ExecuteXmlReader(cmdText, cmdType, cmdTimeout));
         }
 
         /// <summary>
@@ -698,22 +652,12 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
-        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
-        /// XML result.
+        /// Runs the sync twin on the thread pool: the connection is disposed on return, and
+        /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
+        /// one reads its first buffer when it is created.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
-            try {
-                using (var conn = new SqlConnection(ConnectionString))
-                using (var cmd = new SqlCommand()) {
-                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = await cmd.ExecuteXmlReaderAsync();
-                    cmd.Parameters.Clear();
-                    return obj;
-                }
-            }
-            catch {
-                throw;
-            }
+            return await Task.Run(() => ExecuteXmlReader(cmdText, cmdParameters, cmdType, cmdTimeout));
         }
 
         /// <summary>
@@ -749,22 +693,12 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
-        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
-        /// XML result.
+        /// Runs the sync twin on the thread pool: the connection is disposed on return, and
+        /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
+        /// one reads its first buffer when it is created.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
-            try {
-                using (var conn = new SqlConnection(ConnectionString))
-                using (var cmd = new SqlCommand()) {
-                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = await cmd.ExecuteXmlReaderAsync();
-                    cmd.Parameters.Clear();
-                    return obj;
-                }
-            }
-            catch {
-                throw;
-            }
+            return await Task.Run(() => ExecuteXmlReader(cmdText, cmdParameters, cmdType, cmdTimeout));
         }
 
         /// <summary>
@@ -800,22 +734,12 @@ namespace CSharp.SqlServer {
         }
 
         /// <summary>
-        /// Runs the command with the given type and timeout and returns an XmlReader over the FOR
-        /// XML result.
+        /// Runs the sync twin on the thread pool: the connection is disposed on return, and
+        /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
+        /// one reads its first buffer when it is created.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
-            try {
-                using (var conn = new SqlConnection(ConnectionString))
-                using (var cmd = new SqlCommand()) {
-                    PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = await cmd.ExecuteXmlReaderAsync();
-                    cmd.Parameters.Clear();
-                    return obj;
-                }
-            }
-            catch {
-                throw;
-            }
+            return await Task.Run(() => ExecuteXmlReader(cmdText, cmdParameters, cmdType, cmdTimeout));
         }
         #endregion
 
