@@ -25,7 +25,9 @@ namespace CSharp.SqlServer.Tests
         private string Table(string name)
         {
             _helper.ExecuteNonQuery($"CREATE TABLE {name} (Id INT, Name NVARCHAR(20))");
-            _helper.ExecuteNonQuery($"INSERT INTO {name} (Id, Name) VALUES (1, 'a'); INSERT INTO {name} (Id, Name) VALUES (2, NULL)");
+            var insert = $"INSERT INTO {name} (Id, Name) VALUES (@id, @name)";
+            _helper.ExecuteNonQuery(insert, new Parameter { ["@id"] = 1, ["@name"] = "a" });
+            _helper.ExecuteNonQuery(insert, new Parameter { ["@id"] = 2, ["@name"] = DBNull.Value });
             return name;
         }
 
@@ -59,10 +61,10 @@ namespace CSharp.SqlServer.Tests
         public async Task ExecuteNonQueryReturnsRowsAffected()
         {
             var t = Table("NonQueryItems");
-            Assert.Equal(2, _helper.ExecuteNonQuery(_cs, $"UPDATE {t} SET Name = 'b'"));
-            Assert.Equal(1, _helper.ExecuteNonQuery($"DELETE FROM {t} WHERE Id = 2"));
+            Assert.Equal(2, _helper.ExecuteNonQuery(_cs, $"UPDATE {t} SET Name = Name"));
+            Assert.Equal(1, _helper.ExecuteNonQuery($"DELETE FROM {t} WHERE Id = @id", new Parameter { ["@id"] = 2 }));
             using (var conn = _helper.CreateConnection())
-                Assert.Equal(1, _helper.ExecuteNonQuery(conn, $"INSERT INTO {t} (Id) VALUES (3)"));
+                Assert.Equal(1, _helper.ExecuteNonQuery(conn, $"INSERT INTO {t} (Id) VALUES (@id)", new[] { new SqlParameter("@id", 3) }));
             Assert.Equal(2, await _helper.ExecuteNonQueryAsync($"DELETE FROM {t}"));
         }
 
@@ -90,21 +92,22 @@ namespace CSharp.SqlServer.Tests
                     trans.Rollback();
                 }
             }
-            Assert.Equal(new long[] { 10 }, _helper.FillDataTable($"SELECT Id FROM {t} WHERE Id >= 10")
+            Assert.Equal(new long[] { 10 }, _helper.FillDataTable($"SELECT Id FROM {t} WHERE Id >= @id", new Parameter { ["@id"] = 10 })
                 .Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
         }
 
         [Fact]
         public async Task ExecuteScalarGivesValueNullOrDBNull()
         {
-            var t = Table("ScalarItems");
-            Assert.Equal("a", _helper.ExecuteScalar($"SELECT Name FROM {t} WHERE Id = 1"));
-            Assert.Null(_helper.ExecuteScalar(_cs, $"SELECT Name FROM {t} WHERE Id = 99"));
-            Assert.Equal(DBNull.Value, _helper.ExecuteScalar($"SELECT Name FROM {t} WHERE Id = 2"));
-            Assert.Equal("a", await _helper.ExecuteScalarAsync(_cs, $"SELECT Name FROM {t} WHERE Id = 1"));
-            Assert.Null(await _helper.ExecuteScalarAsync($"SELECT Name FROM {t} WHERE Id = 99"));
+            var sql = $"SELECT Name FROM {Table("ScalarItems")} WHERE Id = @id";
+            Parameter Id(int id) => new Parameter { ["@id"] = id };
+            Assert.Equal("a", _helper.ExecuteScalar(sql, Id(1)));
+            Assert.Null(_helper.ExecuteScalar(_cs, sql, Id(99)));
+            Assert.Equal(DBNull.Value, _helper.ExecuteScalar(sql, Id(2)));
+            Assert.Equal("a", await _helper.ExecuteScalarAsync(_cs, sql, Id(1)));
+            Assert.Null(await _helper.ExecuteScalarAsync(sql, Id(99)));
             using (var conn = _helper.CreateConnection())
-                Assert.Equal(DBNull.Value, await _helper.ExecuteScalarAsync(conn, $"SELECT Name FROM {t} WHERE Id = 2"));
+                Assert.Equal(DBNull.Value, await _helper.ExecuteScalarAsync(conn, sql, Id(2)));
         }
 
         [Fact]
@@ -160,12 +163,12 @@ namespace CSharp.SqlServer.Tests
             Assert.Equal(new[] { "Id", "Name" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(2, (await _helper.FillDataTableAsync($"SELECT Id FROM {t}")).Rows.Count);
 
-            var sql = $"SELECT Id FROM {t}; SELECT Id, Name FROM {t} WHERE Id = 1";
-            var set = _helper.FillDataSet(sql);
+            var sql = $"SELECT Id FROM {t}; SELECT Id, Name FROM {t} WHERE Id = @id";
+            var set = _helper.FillDataSet(sql, new Parameter { ["@id"] = 1 });
             Assert.Equal(new[] { 2, 1 }, set.Tables.Cast<DataTable>().Select(x => x.Rows.Count));
             Assert.Equal(2, set.Tables[1].Columns.Count);
             using (var conn = _helper.CreateConnection())
-                Assert.Equal(2, (await _helper.FillDataSetAsync(conn, sql)).Tables.Count);
+                Assert.Equal(2, (await _helper.FillDataSetAsync(conn, sql, new Parameter { ["@id"] = 1 })).Tables.Count);
         }
 
         [Fact]
@@ -200,7 +203,7 @@ namespace CSharp.SqlServer.Tests
         [Fact]
         public async Task BadSqlThrowsWithTheServersMessage()
         {
-            var error = Assert.Throws<SqlException>(() => _helper.ExecuteNonQuery("SELEC 1"));
+            var error = Assert.Throws<SqlException>(() => _helper.ExecuteNonQuery("SELEC Name FROM NoSuchTable"));
             Assert.Contains("syntax error", error.Message);
             var missing = await Assert.ThrowsAsync<SqlException>(() => _helper.FillDataSetAsync("SELECT * FROM NoSuchTable"));
             Assert.Contains("no such table: NoSuchTable", missing.Message);
