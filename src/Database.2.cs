@@ -436,7 +436,7 @@ namespace CSharp.SqlServer {
         /// <summary>
         /// Runs the sync twin on the thread pool: the connection is disposed on return, and
         /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
-        /// one reads its first buffer when it is created.
+        /// twin reads the whole XML into memory before it returns.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, CommandType cmdType, int cmdTimeout) {
             return await Task.Run(() => ExecuteXmlReader(connectionString, cmdText, cmdType, cmdTimeout));
@@ -480,7 +480,7 @@ namespace CSharp.SqlServer {
         /// <summary>
         /// Runs the sync twin on the thread pool: the connection is disposed on return, and
         /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
-        /// one reads its first buffer when it is created.
+        /// twin reads the whole XML into memory before it returns.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
             return await Task.Run(() => ExecuteXmlReader(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
@@ -524,7 +524,7 @@ namespace CSharp.SqlServer {
         /// <summary>
         /// Runs the sync twin on the thread pool: the connection is disposed on return, and
         /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
-        /// one reads its first buffer when it is created.
+        /// twin reads the whole XML into memory before it returns.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
             return await Task.Run(() => ExecuteXmlReader(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
@@ -568,7 +568,7 @@ namespace CSharp.SqlServer {
         /// <summary>
         /// Runs the sync twin on the thread pool: the connection is disposed on return, and
         /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
-        /// one reads its first buffer when it is created.
+        /// twin reads the whole XML into memory before it returns.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string connectionString, string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
             return await Task.Run(() => ExecuteXmlReader(connectionString, cmdText, cmdParameters, cmdType, cmdTimeout));
@@ -610,7 +610,7 @@ namespace CSharp.SqlServer {
         /// <summary>
         /// Runs the sync twin on the thread pool: the connection is disposed on return, and
         /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
-        /// one reads its first buffer when it is created.
+        /// twin reads the whole XML into memory before it returns.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, CommandType cmdType, int cmdTimeout) {
             return await Task.Run(() => ExecuteXmlReader(cmdText, cmdType, cmdTimeout));
@@ -654,7 +654,7 @@ namespace CSharp.SqlServer {
         /// <summary>
         /// Runs the sync twin on the thread pool: the connection is disposed on return, and
         /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
-        /// one reads its first buffer when it is created.
+        /// twin reads the whole XML into memory before it returns.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, IEnumerable<SqlParameter> cmdParameters, CommandType cmdType, int cmdTimeout) {
             return await Task.Run(() => ExecuteXmlReader(cmdText, cmdParameters, cmdType, cmdTimeout));
@@ -695,7 +695,7 @@ namespace CSharp.SqlServer {
         /// <summary>
         /// Runs the sync twin on the thread pool: the connection is disposed on return, and
         /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
-        /// one reads its first buffer when it is created.
+        /// twin reads the whole XML into memory before it returns.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, SqlParameter[] cmdParameters, CommandType cmdType, int cmdTimeout) {
             return await Task.Run(() => ExecuteXmlReader(cmdText, cmdParameters, cmdType, cmdTimeout));
@@ -736,7 +736,7 @@ namespace CSharp.SqlServer {
         /// <summary>
         /// Runs the sync twin on the thread pool: the connection is disposed on return, and
         /// SqlClient's async XmlReader reads nothing before its first ReadAsync, while the sync
-        /// one reads its first buffer when it is created.
+        /// twin reads the whole XML into memory before it returns.
         /// </summary>
         public async Task<XmlReader> ExecuteXmlReaderAsync(string cmdText, IEnumerable<KeyValuePair<string, object>> cmdParameters, CommandType cmdType, int cmdTimeout) {
             return await Task.Run(() => ExecuteXmlReader(cmdText, cmdParameters, cmdType, cmdTimeout));

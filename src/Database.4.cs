@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Data.SqlTypes;
 using System.Xml;
 
 // ReSharper disable once CheckNamespace
@@ -642,7 +643,7 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
-        /// XmlReader不需要显示的预取数据, 它只是提供了一个简单的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
+        /// XmlReader不需要显示的预取数据, SQL命令获取的XML在连接释放前读入内存, 返回的XmlReader从内存读取
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
         /// <param name="connectionString">数据库连接字符串</param>
@@ -663,7 +664,7 @@ namespace CSharp.SqlServer
                     PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
                     // ExecuteXmlReader expects the command to return XML, such as a FOR XML query
                     // or a single XML column.
-                    var obj = cmd.ExecuteXmlReader();
+                    var obj = new SqlXml(cmd.ExecuteXmlReader()).CreateReader();
                     // Detaches the parameters from the command before it is disposed by the using
                     // block.
                     cmd.Parameters.Clear();
@@ -701,7 +702,7 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
-        /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
+        /// XmlReader不需要显示的预取数据, SQL命令获取的XML在连接释放前读入内存, 返回的XmlReader从内存读取
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
         /// <param name="connectionString">数据库连接字符串</param>
@@ -720,7 +721,7 @@ namespace CSharp.SqlServer
                 {
                     // PrepareCommand attaches the caller's parameter array to the command.
                     PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = cmd.ExecuteXmlReader();
+                    var obj = new SqlXml(cmd.ExecuteXmlReader()).CreateReader();
                     // Frees the caller's parameter instances for reuse on another command.
                     cmd.Parameters.Clear();
                     return obj;
@@ -757,7 +758,7 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
-        /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
+        /// XmlReader不需要显示的预取数据, SQL命令获取的XML在连接释放前读入内存, 返回的XmlReader从内存读取
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
         /// <param name="connectionString">数据库连接字符串</param>
@@ -776,7 +777,7 @@ namespace CSharp.SqlServer
                 {
                     // Attaches the sequence of SqlParameter objects to the command.
                     PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = cmd.ExecuteXmlReader();
+                    var obj = new SqlXml(cmd.ExecuteXmlReader()).CreateReader();
                     // Frees the caller's parameter instances for reuse on another command.
                     cmd.Parameters.Clear();
                     return obj;
@@ -813,7 +814,7 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
-        /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
+        /// XmlReader不需要显示的预取数据, SQL命令获取的XML在连接释放前读入内存, 返回的XmlReader从内存读取
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
         /// <param name="connectionString">数据库连接字符串</param>
@@ -832,7 +833,7 @@ namespace CSharp.SqlServer
                 {
                     // Builds SqlParameters from the name/value pairs.
                     PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = cmd.ExecuteXmlReader();
+                    var obj = new SqlXml(cmd.ExecuteXmlReader()).CreateReader();
                     cmd.Parameters.Clear();
                     return obj;
                 }
@@ -868,7 +869,7 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
-        /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
+        /// XmlReader不需要显示的预取数据, SQL命令获取的XML在连接释放前读入内存, 返回的XmlReader从内存读取
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
         /// <param name="cmdText">存储过程名称或者sql命令语句</param>
@@ -886,7 +887,7 @@ namespace CSharp.SqlServer
                     // nothing to clear.
                     PrepareCommand(conn, cmd, cmdText, cmdType, cmdTimeout);
                     // ReSharper disable once AssignNullToNotNullAttribute
-                    return cmd.ExecuteXmlReader();
+                    return new SqlXml(cmd.ExecuteXmlReader()).CreateReader();
                 }
             }
             catch
@@ -920,7 +921,7 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
-        /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
+        /// XmlReader不需要显示的预取数据, SQL命令获取的XML在连接释放前读入内存, 返回的XmlReader从内存读取
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
         /// <param name="cmdText">存储过程名称或者sql命令语句</param>
@@ -938,7 +939,7 @@ namespace CSharp.SqlServer
                 {
                     // Uses the stored ConnectionString with a parameter array.
                     PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = cmd.ExecuteXmlReader();
+                    var obj = new SqlXml(cmd.ExecuteXmlReader()).CreateReader();
                     // Frees the caller's parameter instances for reuse on another command.
                     cmd.Parameters.Clear();
                     return obj;
@@ -975,7 +976,7 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
-        /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
+        /// XmlReader不需要显示的预取数据, SQL命令获取的XML在连接释放前读入内存, 返回的XmlReader从内存读取
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
         /// <param name="cmdText">存储过程名称或者sql命令语句</param>
@@ -992,7 +993,7 @@ namespace CSharp.SqlServer
                 using (var cmd = new SqlCommand())
                 {
                     PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = cmd.ExecuteXmlReader();
+                    var obj = new SqlXml(cmd.ExecuteXmlReader()).CreateReader();
                     // Frees the caller's parameter instances for reuse on another command.
                     cmd.Parameters.Clear();
                     return obj;
@@ -1029,7 +1030,7 @@ namespace CSharp.SqlServer
         }
 
         /// <summary>
-        /// XmlReader不需要显示的预取数据, 它只是提供了一个简单、高效、低价的方式, 使得XmlReader可以直接附属一个SQL命令直接获取的数据
+        /// XmlReader不需要显示的预取数据, SQL命令获取的XML在连接释放前读入内存, 返回的XmlReader从内存读取
         /// XmlReader从SqlCommand的ExecuteXmlReader方法返回
         /// </summary>
         /// <param name="cmdText">存储过程名称或者sql命令语句</param>
@@ -1046,7 +1047,7 @@ namespace CSharp.SqlServer
                 using (var cmd = new SqlCommand())
                 {
                     PrepareCommand(conn, cmd, cmdText, cmdParameters, cmdType, cmdTimeout);
-                    var obj = cmd.ExecuteXmlReader();
+                    var obj = new SqlXml(cmd.ExecuteXmlReader()).CreateReader();
                     // Frees the parameters built for this command.
                     cmd.Parameters.Clear();
                     return obj;

@@ -152,6 +152,12 @@ namespace CSharp.SqlServer.Tests
             }
             Assert.Equal(expected, Elements(_helper.ExecuteXmlReader(_cs, sql)));
             Assert.Equal(expected, Elements(await _helper.ExecuteXmlReaderAsync(_cs, sql)));
+
+            // XML past the reader's first buffer is still read after the connection is disposed.
+            var wide = $"SELECT Id, @pad AS Pad FROM {t} ORDER BY Id FOR XML RAW";
+            var pad = new Parameter { ["@pad"] = new string('x', 20000) };
+            Assert.Equal(expected, Elements(_helper.ExecuteXmlReader(_cs, wide, pad)));
+            Assert.Equal(expected, Elements(await _helper.ExecuteXmlReaderAsync(wide, pad)));
         }
 
         [Fact]
