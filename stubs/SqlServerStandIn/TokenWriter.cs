@@ -10,7 +10,7 @@ namespace SqlServerStandIn
     internal sealed class TokenWriter
     {
         public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
-        private static readonly DateTime Epoch = new DateTime(1900, 1, 1);
+        public static readonly DateTime Epoch = new DateTime(1900, 1, 1);
         private readonly BinaryWriter _w = new BinaryWriter(new MemoryStream(), Encoding.Unicode);
 
         public byte[] ToArray() => ((MemoryStream)_w.BaseStream).ToArray();
