@@ -1,4 +1,4 @@
-// Runs each job of CSharp.SqlServer once. Usage: dotnet run --project example -- "CONNECTION STRING"
+// Runs each operation of CSharp.SqlServer once. Usage: dotnet run --project example -- "CONNECTION STRING"
 using System;
 using System.Data;
 using System.Data.SqlClient;
